@@ -6,6 +6,8 @@ using HarmonyLib;
 using DG.Tweening.Core;
 using DG.Tweening;
 
+[assembly: MelonInfo(typeof(CydaTra.ShowBeauty), "ShowBeauty", "1.0.0", "CydaTra")]
+
 namespace CydaTra
 {
 	public class ShowBeauty : MelonMod
