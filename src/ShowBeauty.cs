@@ -16,26 +16,26 @@ namespace CydaTra
         {
             //NPC属性界面
             var origin = typeof(UINPCInfoProperty).GetMethod("UpdateUI");
-            var prefix = typeof(ShowBeauty).GetMethod("UpdateUINPC", BindingFlags.Static | BindingFlags.Public);
+            var postfix = typeof(ShowBeauty).GetMethod("UpdateUINPC", BindingFlags.Static | BindingFlags.Public);
             // Passed as the postfix argument, so this runs after the game's own UpdateUI and
             // overwrites the rating text that the game has just written.
-            HarmonyInstance.Patch(origin, null, new HarmonyMethod(prefix));
+            HarmonyInstance.Patch(origin, null, new HarmonyMethod(postfix));
             //玩家属性界面
             origin = typeof(UIPlayerInfoProperty).GetMethod("UpdateUI");
-            prefix = typeof(ShowBeauty).GetMethod("UpdateUIPlayer", BindingFlags.Static | BindingFlags.Public);
-            HarmonyInstance.Patch(origin, null, new HarmonyMethod(prefix));
+            postfix = typeof(ShowBeauty).GetMethod("UpdateUIPlayer", BindingFlags.Static | BindingFlags.Public);
+            HarmonyInstance.Patch(origin, null, new HarmonyMethod(postfix));
             //创建角色样貌界面
             origin = typeof(UICreatePlayerFacade).GetMethod("UpdateFacadeUI");
-            prefix = typeof(ShowBeauty).GetMethod("CreatePlayerFacade", BindingFlags.Static | BindingFlags.Public);
-            HarmonyInstance.Patch(origin, null, new HarmonyMethod(prefix));
+            postfix = typeof(ShowBeauty).GetMethod("CreatePlayerFacade", BindingFlags.Static | BindingFlags.Public);
+            HarmonyInstance.Patch(origin, null, new HarmonyMethod(postfix));
             //创建角色属性界面
             origin = typeof(UICreatePlayerProperty).GetMethod("UpdatePropertyUI");
-            prefix = typeof(ShowBeauty).GetMethod("CreatePlayerProperty", BindingFlags.Static | BindingFlags.Public);
-            HarmonyInstance.Patch(origin, null, new HarmonyMethod(prefix));
+            postfix = typeof(ShowBeauty).GetMethod("CreatePlayerProperty", BindingFlags.Static | BindingFlags.Public);
+            HarmonyInstance.Patch(origin, null, new HarmonyMethod(postfix));
             //改动随机按钮
             origin = typeof(UICreatePlayerProperty).GetMethod("_OnRandom_b__8_1");
-            prefix = typeof(ShowBeauty).GetMethod("CreatePlayerPropertyB1", BindingFlags.Static | BindingFlags.Public);
-            HarmonyInstance.Patch(origin, null, new HarmonyMethod(prefix));
+            postfix = typeof(ShowBeauty).GetMethod("CreatePlayerPropertyB1", BindingFlags.Static | BindingFlags.Public);
+            HarmonyInstance.Patch(origin, null, new HarmonyMethod(postfix));
         }
 
         public static void UpdateUINPC(ref UINPCInfoProperty __instance)
