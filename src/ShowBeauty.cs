@@ -43,18 +43,18 @@ namespace CydaTra
             GameObject goInfoRoot = __instance.goInfoRoot;
             // Reaches the label by child position in the prefab hierarchy, so a change to the
             // layout order breaks the lookup.
-            Transform propertRoot = goInfoRoot.transform.GetChild(6);
+            Transform propertyRoot = goInfoRoot.transform.GetChild(6);
             int beauty = __instance.nPCInfo.unit.data.dynUnitData.beauty.value;
             // On the NPC screen the charm label is child 2. The player screen uses child 1.
-            propertRoot.GetChild(2).GetComponent<Text>().text = GetBeauty(beauty);
+            propertyRoot.GetChild(2).GetComponent<Text>().text = GetBeauty(beauty);
         }
 
         public static void UpdateUIPlayer(ref UIPlayerInfoProperty __instance)
         {
             GameObject goInfoRoot = __instance.goInfoRoot;
-            Transform propertRoot = goInfoRoot.transform.GetChild(6);
+            Transform propertyRoot = goInfoRoot.transform.GetChild(6);
             int beauty = __instance.playerInfo.unit.data.dynUnitData.beauty.value;
-            propertRoot.GetChild(1).GetComponent<Text>().text = GetBeauty(beauty);
+            propertyRoot.GetChild(1).GetComponent<Text>().text = GetBeauty(beauty);
         }
 
         public static void CreatePlayerFacade(ref UICreatePlayerFacade __instance)
